@@ -35,8 +35,8 @@ namespace UnityEngine
                 .FirstOrDefault(found => found != null);
         }
 
-        // Calls the named method, private ones included, on every script of the object.
-        public void SendMessage(string methodName)
+        // Calls the named method, private ones included, on every script of the object and its children.
+        public void BroadcastMessage(string methodName)
         {
             foreach (Component component in components.ToList())
             {
@@ -44,6 +44,7 @@ namespace UnityEngine
                     BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
                 if (method != null) method.Invoke(component, null);
             }
+            foreach (Transform child in transform.children) child.gameObject.BroadcastMessage(methodName);
         }
     }
 
@@ -77,7 +78,6 @@ namespace UnityEngine
     public static class Random
     {
         private static readonly System.Random random = new System.Random();
-        // The upper bound is excluded.
         public static int Range(int min, int max) { return random.Next(min, max); }
     }
 
