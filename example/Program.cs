@@ -34,10 +34,12 @@ public static class Program
         return buttons;
     }
 
+    public static string Label(Button button) { return button.GetComponentInChildren<Text>().text; }
+
     private static string Describe(Button button)
     {
         Color color = button.image.color;
-        return button.GetComponentInChildren<Text>().text + ": " + (color.Equals(Color.green) ? "green" : color.Equals(Color.red) ? "red" : "white")
+        return Label(button) + ": " + (color.Equals(Color.green) ? "green" : color.Equals(Color.red) ? "red" : "white")
             + (button.interactable ? "" : ", locked");
     }
 
@@ -45,7 +47,7 @@ public static class Program
     {
         Button[] buttons = BuildScreen(out Text question);
         Console.WriteLine(question.text);
-        for (int i = 0; i < 4; i++) Console.WriteLine((i + 1) + ". " + buttons[i].GetComponentInChildren<Text>().text);
+        for (int i = 0; i < 4; i++) Console.WriteLine((i + 1) + ". " + Label(buttons[i]));
 
         Console.WriteLine("Your pick (1-4):");
         Button pick = buttons[int.Parse(Console.ReadLine()) - 1];

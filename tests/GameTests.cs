@@ -27,8 +27,6 @@ public class GameTests
         return rows;
     }
 
-    private static string Label(Button button) { return button.GetComponentInChildren<Text>().text; }
-
     private static void Start<T>(Button button) where T : MonoBehaviour, new()
     {
         button.gameObject.AddComponent<T>();
@@ -45,7 +43,7 @@ public class GameTests
     [Fact]
     public void AssignAnswerDealsTheFourAnswers()
     {
-        var labels = Program.BuildScreen(out _).Select(Label).OrderBy(t => t);
+        var labels = Program.BuildScreen(out _).Select(Program.Label).OrderBy(t => t);
         Assert.Equal(Query(Answers, AssignQuestion.IndexC).OrderBy(t => t), labels);
     }
 
@@ -54,7 +52,7 @@ public class GameTests
     {
         Button[] buttons = Program.BuildScreen(out _);
         string correct = Query(Correct, AssignQuestion.IndexC)[0];
-        Button right = buttons.First(b => Label(b) == correct), wrong = buttons.First(b => Label(b) != correct);
+        Button right = buttons.First(b => Program.Label(b) == correct), wrong = buttons.First(b => Program.Label(b) != correct);
         Start<CheckAnswer>(right);
         Start<CheckAnswer>(wrong);
         Assert.Equal(Color.green, right.image.color);
@@ -71,8 +69,8 @@ public class GameTests
         foreach (Button button in buttons)
         {
             Start<AnswerShown>(button);
-            Assert.Equal(Label(button) == correct ? Color.green : Color.white, button.image.color);
-            Assert.Equal(Label(button) == correct, button.interactable);
+            Assert.Equal(Program.Label(button) == correct ? Color.green : Color.white, button.image.color);
+            Assert.Equal(Program.Label(button) == correct, button.interactable);
         }
     }
 
@@ -86,6 +84,7 @@ public class GameTests
             Assert.Single(Query(Correct, id));
         }
     }
+
     private static string Output(Action action)
     {
         TextWriter console = Console.Out;
