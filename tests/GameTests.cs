@@ -80,7 +80,9 @@ public class GameTests
         for (int id = 0; id < 100; id++)
         {
             Assert.Single(Query(Question, id));
-            Assert.Equal(4, Query(Answers, id).Distinct().Count());
+            List<string> answers = Query(Answers, id);
+            Assert.Equal(4, answers.Count);
+            Assert.Equal(answers, answers.Distinct());
             Assert.Single(Query(Correct, id));
         }
     }
