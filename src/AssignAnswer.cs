@@ -64,8 +64,7 @@ public class AssignAnswer : MonoBehaviour
 
             // The panel must have at least four children, one per answer button, indexed by the
             // slot number.
-            GameObject myGameObject = panel.transform.GetChild(ind).gameObject;
-            answer = myGameObject.GetComponentInChildren<Text>();
+            answer = panel.transform.GetChild(ind).gameObject.GetComponentInChildren<Text>();
             answer.text = reader["raspuns"].ToString();
 
         }
