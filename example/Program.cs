@@ -20,7 +20,7 @@ public static class Program
         panel.transform.SetParent(canvas.transform);
         panel.AddComponent<AssignAnswer>();
         var buttons = new Button[4];
-        for (int i = 0; i < 4; i++)
+        for (int i = 0; i < buttons.Length; i++)
         {
             var buttonObject = new GameObject();
             buttonObject.transform.SetParent(panel.transform);
@@ -47,7 +47,7 @@ public static class Program
     {
         Button[] buttons = BuildScreen(out Text question);
         Console.WriteLine(question.text);
-        for (int i = 0; i < 4; i++) Console.WriteLine((i + 1) + ". " + Label(buttons[i]));
+        for (int i = 0; i < buttons.Length; i++) Console.WriteLine((i + 1) + ". " + Label(buttons[i]));
 
         Console.WriteLine("Your pick (1-4):");
         Button pick = buttons[int.Parse(Console.ReadLine()) - 1];
